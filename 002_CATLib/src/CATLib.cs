@@ -504,6 +504,13 @@ namespace CATLib
         [System.Runtime.InteropServices.DispId(86)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern int COFreezeEvents([In] int Freeze);
+        /// <summary>
+        /// The events of the source interface _DCATEvents. Like the methods above, they are
+        /// implemented by the runtime, which hands them to _DCATEvents_EventProvider.
+        /// </summary>
+        public virtual extern event CATLib._DCATEvents_DataEventEventHandler DataEvent;
+        public virtual extern event CATLib._DCATEvents_DirectIOEventEventHandler DirectIOEvent;
+        public virtual extern event CATLib._DCATEvents_ErrorEventEventHandler ErrorEvent;
     }
 
 

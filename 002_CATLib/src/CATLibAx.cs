@@ -26,13 +26,4 @@ namespace CATLib {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         void ErrorEvent(int ResultCode, int ResultCodeExtended, int ErrorLocus, ref int pErrorResponse);
     }
-    
-    [ComVisible(false)]
-    public delegate void _DCATEvents_DataEventEventHandler(int Status);
-    
-    [ComVisible(false)]
-    public delegate void _DCATEvents_DirectIOEventEventHandler(int EventNumber, ref int pData, [MarshalAs(UnmanagedType.BStr)] ref string pString);
-    
-    [ComVisible(false)]
-    public delegate void _DCATEvents_ErrorEventEventHandler(int ResultCode, int ResultCodeExtended, int ErrorLocus, ref int pErrorResponse);
 }
