@@ -18,10 +18,9 @@ namespace TalleFen
         public const string USERAGENT = "localhost";
         public const string DLG_MAKEERR = "ログファイルの作成またはオープンに失敗しました";
         /// <summary>
-        /// This is a String.Format template. The first placeholder lacks its closing brace, so
-        /// formatting with it throws FormatException.
+        /// This is a String.Format template.
         /// </summary>
-        public const string DLG_SQLTBLEERR = "{0が読み込めませんでした。\r\nSQL:[{1}]";
+        public const string DLG_SQLTBLEERR = "{0}が読み込めませんでした。\r\nSQL:[{1}]";
         public const string DLG_SQLSVERR = "SQLServerへの接続で失敗しました。ACSetで設定を行ってください。";
         public const string DLG_SQLSVTBLERR = "テーブル[{0}]の読込でエラーが発生しました。\r\nSQL:[{1}]";
         public const string DLG_BILLERROR = "伝票番号を確認してください";
