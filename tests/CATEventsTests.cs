@@ -93,7 +93,7 @@ public class CATEventsTests
     public void AxCATRaisesEventsThroughMulticasterAndHandsValuesBack()
     {
         var control = new CATStandIn.CATEventSource();
-        var ax = new AxCATLib.AxCAT();
+        var ax = WinFormsThread.Call(() => new AxCATLib.AxCAT());
         var seen = new List<string>();
         ax.DataEvent += (sender, e) => seen.Add($"data {e.status} {sender == ax}");
         ax.DirectIOEvent += (sender, e) => { seen.Add($"io {e.eventNumber} {e.pData} {e.pString}"); e.pData = 5; e.pString = "first"; };
