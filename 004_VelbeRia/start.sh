@@ -1,14 +1,21 @@
 #!/usr/bin/env bash
-# VelbeRia をこのマシンで起動する。作業フォルダ (既定は run/VelbeRia) に BcTouch.exe (空ファイル:
-# 有無だけを見る)、LOG と STPayment.ini を用意し、Xvfb の下で MONO_IOMAP=all で起動する。
-# 外部のホストへの接続は閉じたローカルポートへ向ける (インターネットには出ない)。
+# VelbeRia をこのマシンで起動する。作業フォルダ run/VelbeRia に BcTouch.exe (空ファイル: 有無だけを
+# 見る)、LOG と STPayment.ini を用意し、サインインのスタブ (stubs/SignIn) を起動して TokenHost を
+# それに向け、Xvfb の下で MONO_IOMAP=all で起動する。外部のホストへの接続は閉じたローカルポートへ
+# 向ける (インターネットには出ない)。
+# usage: start.sh [allow|deny|error]   (サインインのスタブの応答。既定は allow)
 set -eu
 top=$(cd "$(dirname "$0")/.." && pwd)
-work=${1:-$top/run/VelbeRia}
+work=$top/run/VelbeRia
+port=${SIGNIN_PORT:-18080}
 dotnet build "$top/004_VelbeRia" -v q -nologo
+dotnet build "$top/stubs/SignIn" -v q -nologo
 mkdir -p "$work/LOG"
 touch "$work/BcTouch.exe"
-[ -f "$work/STPayment.ini" ] || printf '[System]\r\n' > "$work/STPayment.ini"
+printf '[System]\r\nTokenHost=http://127.0.0.1:%s/sign/\r\n' "$port" > "$work/STPayment.ini"
+mono "$top/stubs/SignIn/bin/Debug/net48/SignIn.exe" "$port" "${1:-allow}" &
+signin=$!
+trap 'kill $signin' EXIT
 cd "$work"
 export MONO_IOMAP=all http_proxy=http://127.0.0.1:9 no_proxy=127.0.0.1
 exe="$top/004_VelbeRia/bin/Debug/net48/VelbeRia.exe"

@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Concurrent;
 using System.IO;
+using System.Linq;
 using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -57,6 +60,19 @@ sealed class VelbeRiaRun : IDisposable
         WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9", true, new[] { @"127\.0\.0\.1" });
     }
 
+    /// <summary>Starts the sign-in stand-in in a mode on a free port; gives its TokenHost.</summary>
+    public static string SignIn(string mode)
+    {
+        var probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        MethodInfo main = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SignIn.exe")).EntryPoint;
+        new Thread(() => main.Invoke(null, new object[] { new[] { port.ToString(), mode } })) { IsBackground = true }.Start();
+        Until(() => { try { new TcpClient("127.0.0.1", port).Close(); return true; } catch (SocketException) { return false; } }, 10);
+        return "http://127.0.0.1:" + port + "/sign/";
+    }
+
     public string TmpFile => Path.Combine(Dir, "config", "STPayment.tmp");
 
     public void Start()
@@ -69,7 +85,7 @@ sealed class VelbeRiaRun : IDisposable
         });
         // The window is shown (and so may be called) once its Shown handler has logged.
         Until(() => File.Exists(LogFile) && Log.Contains("startAsync"), 20);
-        Form = (VelbeRia.frmVelbeRia)Application.OpenForms[0];
+        Form = Application.OpenForms.OfType<VelbeRia.frmVelbeRia>().Single();
     }
 
     public static void Until(Func<bool> done, int seconds)
@@ -83,6 +99,16 @@ sealed class VelbeRiaRun : IDisposable
         }
     }
 
+    /// <summary>
+    /// The message box showing this text, or null. A box may also come from a wait of an earlier
+    /// window that missed its navigation's signal (15 s on, "表示タイムアウトのため終了します").
+    /// </summary>
+    public Form MessageBox(string text) => On(() =>
+    {
+        try { return Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => text.Equals(f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f))); }
+        catch (InvalidOperationException) { return null; }
+    });
+
     public T Control<T>(string name) where T : Control => (T)Form.Controls.Find(name, true)[0];
 
     public string Text(string name) => On(() => Control<Control>(name).Text);
@@ -91,7 +117,16 @@ sealed class VelbeRiaRun : IDisposable
 
     string LogFile => Path.Combine(Dir, "LOG", "VelbeRia.log");
 
-    public string Log => File.ReadAllText(LogFile, Encoding.GetEncoding("shift_jis"));
+    /// <summary>Read as another program would, leaving VelbeRia free to append meanwhile.</summary>
+    public string Log
+    {
+        get
+        {
+            using (var file = new FileStream(LogFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (var reader = new StreamReader(file, Encoding.GetEncoding("shift_jis")))
+                return reader.ReadToEnd();
+        }
+    }
 
     /// <summary>Waits until the program ends by itself.</summary>
     public void Ended(int seconds)
@@ -102,10 +137,14 @@ sealed class VelbeRiaRun : IDisposable
 
     public void Dispose()
     {
-        if (Form != null && !ended.IsSet)
+        // Closes every window (message boxes too) until the program has ended.
+        for (int i = 0; i < 40 && !ended.Wait(500); i++)
         {
-            try { Form.Invoke((MethodInvoker)Form.Close); } catch (Exception) { }
-            ended.Wait(10000);
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+            {
+                try { f.BeginInvoke((MethodInvoker)f.Close); }
+                catch (Exception) { }
+            }
         }
         Directory.SetCurrentDirectory(before);
         Directory.Delete(Dir, true);

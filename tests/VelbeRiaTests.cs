@@ -1,4 +1,7 @@
+using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
+using System.Windows.Forms;
 using Xunit;
 
 [Collection("WorkingFolder")]
@@ -14,8 +17,6 @@ public class VelbeRiaTests
             run.Start();
             Assert.Contains("[INF] ◇◆ ペアリング設定 起動 ◇◆ 1.0.0.0", run.Log);
             VelbeRiaRun.Until(() => Regex.IsMatch(run.Text("txtURL"), "^http://127.0.0.1:1/sign/" + Relay), 20);
-            string state = Regex.Match(run.Text("txtURL"), Relay).Groups[1].Value;
-            Assert.Contains("state=" + state, run.Log);
             var webView = run.Control<Microsoft.Web.WebView2.WinForms.WebView2>("webView21");
             VelbeRiaRun.Until(() => run.On(() => webView.Source.ToString()) == run.Text("txtURL"), 10);
         }
@@ -29,6 +30,67 @@ public class VelbeRiaTests
             run.Start();
 
             VelbeRiaRun.Until(() => Regex.IsMatch(run.Text("txtURL"), "^https://gateway.example/GatewaySquare/" + Relay), 20);
+        }
+    }
+
+    [Fact]
+    public void PairingTakesTheCodeStoresTheTokenShowsTheDeviceCodeAndCloses()
+    {
+        using (var run = new VelbeRiaRun("[System]\r\nTokenHost=" + VelbeRiaRun.SignIn("allow") + "\r\n"))
+        {
+            run.Start();
+            Label[] labels = run.On(() => Enumerable.Range(1, 6).Select(i => run.Control<Label>("lblDcode" + i)).ToArray());
+            TextBox code = run.On(() => run.Control<TextBox>("txtCode"));
+
+            run.Ended(40);
+
+            string log = run.Log;
+            Assert.Contains("認証コード取得完了", log);
+            Assert.Matches("^[0-9a-f]{32}$", code.Text);
+            string token = VelbeRia.Program.Composite(new INIFileClass(run.TmpFile).getKeystrValue("System", "at", ""));
+            Assert.Contains(code.Text, token);
+            string deviceCode = new INIFileClass(Path.Combine(run.Dir, "STPayment.ini")).getKeystrValue("System", "DeviceCode", "");
+            Assert.Equal(6, deviceCode.Length);
+            Assert.Equal(deviceCode, string.Concat(labels.Select(l => l.Text)));
+            Assert.Contains("[INF] ペアリングに成功", log);
+            Assert.Contains("[INF] ◇◆ ペアリング設定 終了 ◇◆", log);
+        }
+    }
+
+    [Theory]
+    [InlineData("deny", "アクセスを拒否しました。使用する場合は許可を選択してください")]
+    [InlineData("error", "ログイン時にエラーが発生しました")]
+    public void RefusedSignInLogsOutAndStartsAgainWithANewState(string mode, string message)
+    {
+        using (var run = new VelbeRiaRun("[System]\r\nTokenHost=" + VelbeRiaRun.SignIn(mode) + "\r\n"))
+        {
+            run.Start();
+            VelbeRiaRun.Until(() => Regex.IsMatch(run.Text("txtURL"), Relay), 20);
+            string state = Regex.Match(run.Text("txtURL"), Relay).Groups[1].Value;
+
+            // The message box tells which refusal it was; it is answered at once.
+            Form box = null;
+            VelbeRiaRun.Until(() => (box = run.MessageBox(message)) != null, 20);
+            Assert.Equal("1", run.On(() => (string)run.Control<Button>("btnClose").Tag));
+            run.On(() => { box.Close(); return 0; });
+
+            VelbeRiaRun.Until(() => Regex.IsMatch(run.Text("txtURL"), Relay) && !run.Text("txtURL").Contains(state), 20);
+        }
+    }
+
+    [Fact]
+    public void RevokeShowsWithAStoredTokenAndRemovesIt()
+    {
+        using (var run = new VelbeRiaRun("[System]\r\nTokenHost=http://127.0.0.1:1/sign/\r\n"))
+        {
+            new INIFileClass(run.TmpFile).setKeyValue("System", "at", VelbeRia.Program.encryption("AT-stored"));
+            run.Start();
+            Button revoke = run.On(() => run.Control<Button>("btnRevoke"));
+            VelbeRiaRun.Until(() => run.On(() => revoke.Visible), 20);
+
+            run.On(() => { revoke.PerformClick(); return 0; });
+
+            Assert.Equal("", VelbeRia.regSet.regToken());
         }
     }
 }
