@@ -83,9 +83,13 @@ sealed class VelbeRiaRun : IDisposable
             try { typeof(VelbeRia.frmVelbeRia).Assembly.EntryPoint.Invoke(null, null); }
             finally { ended.Set(); }
         });
-        // The window is shown (and so may be called) once its Shown handler has logged.
-        Until(() => File.Exists(LogFile) && Log.Contains("startAsync"), 20);
-        Form = Application.OpenForms.OfType<VelbeRia.frmVelbeRia>().Single();
+        // The window may be called once its handle exists on the UI thread.
+        Until(() =>
+        {
+            try { Form = Application.OpenForms.OfType<VelbeRia.frmVelbeRia>().FirstOrDefault(); }
+            catch (InvalidOperationException) { }
+            return Form != null && Form.IsHandleCreated;
+        }, 20);
     }
 
     public static void Until(Func<bool> done, int seconds)
@@ -115,18 +119,11 @@ sealed class VelbeRiaRun : IDisposable
 
     public T On<T>(Func<T> get) => (T)Form.Invoke(get);
 
-    string LogFile => Path.Combine(Dir, "LOG", "VelbeRia.log");
-
-    /// <summary>Read as another program would, leaving VelbeRia free to append meanwhile.</summary>
-    public string Log
-    {
-        get
-        {
-            using (var file = new FileStream(LogFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-            using (var reader = new StreamReader(file, Encoding.GetEncoding("shift_jis")))
-                return reader.ReadToEnd();
-        }
-    }
+    /// <summary>
+    /// Read once the program has ended: Mono refuses VelbeRia's appends while another handle
+    /// has the file open, and the line would be lost.
+    /// </summary>
+    public string Log => File.ReadAllText(Path.Combine(Dir, "LOG", "VelbeRia.log"), Encoding.GetEncoding("shift_jis"));
 
     /// <summary>Waits until the program ends by itself.</summary>
     public void Ended(int seconds)
@@ -137,6 +134,13 @@ sealed class VelbeRiaRun : IDisposable
 
     public void Dispose()
     {
+        Close();
+        Directory.SetCurrentDirectory(before);
+        Directory.Delete(Dir, true);
+    }
+
+    public void Close()
+    {
         // Closes every window (message boxes too) until the program has ended.
         for (int i = 0; i < 40 && !ended.Wait(500); i++)
         {
@@ -146,7 +150,13 @@ sealed class VelbeRiaRun : IDisposable
                 catch (Exception) { }
             }
         }
-        Directory.SetCurrentDirectory(before);
-        Directory.Delete(Dir, true);
+        // A wait of the closed window that missed its navigation's 1 ms signal would time out
+        // 15 s on and show its message box over the next test's window: it is released now.
+        if (Form != null)
+        {
+            var condition = (CountdownEvent)typeof(VelbeRia.frmVelbeRia).GetField("condition", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+            if (condition.CurrentCount > 0)
+                condition.Signal();
+        }
     }
 }

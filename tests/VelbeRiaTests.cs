@@ -15,10 +15,12 @@ public class VelbeRiaTests
         using (var run = new VelbeRiaRun("[System]\r\nTokenHost=http://127.0.0.1:1/sign/\r\n"))
         {
             run.Start();
-            Assert.Contains("[INF] ◇◆ ペアリング設定 起動 ◇◆ 1.0.0.0", run.Log);
+
             VelbeRiaRun.Until(() => Regex.IsMatch(run.Text("txtURL"), "^http://127.0.0.1:1/sign/" + Relay), 20);
             var webView = run.Control<Microsoft.Web.WebView2.WinForms.WebView2>("webView21");
             VelbeRiaRun.Until(() => run.On(() => webView.Source.ToString()) == run.Text("txtURL"), 10);
+            run.Close();
+            Assert.Contains("[INF] ◇◆ ペアリング設定 起動 ◇◆ 1.0.0.0", run.Log);
         }
     }
 
