@@ -104,14 +104,36 @@ sealed class VelbeRiaRun : IDisposable
     }
 
     /// <summary>
-    /// The message box showing this text, or null. A box may also come from a wait of an earlier
-    /// window that missed its navigation's signal (15 s on, "表示タイムアウトのため終了します").
+    /// The text of the message box open now, or null. A box may also come from a wait of an
+    /// earlier window that missed its navigation's signal (15 s on, "表示タイムアウトのため終了します").
     /// </summary>
-    public Form MessageBox(string text) => On(() =>
+    public string MessageBoxText(out Form box)
     {
-        try { return Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => text.Equals(f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f))); }
-        catch (InvalidOperationException) { return null; }
-    });
+        Form found = null;
+        string text = On(() =>
+        {
+            try
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    object shown = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f);
+                    if (shown != null) { found = f; return (string)shown; }
+                }
+            }
+            catch (InvalidOperationException) { }
+            return null;
+        });
+        box = found;
+        return text;
+    }
+
+    /// <summary>Waits for the message box showing this text and answers it.</summary>
+    public void Answer(string text)
+    {
+        Form box = null;
+        Until(() => MessageBoxText(out box) == text, 20);
+        On(() => { box.Close(); return 0; });
+    }
 
     public T Control<T>(string name) where T : Control => (T)Form.Controls.Find(name, true)[0];
 

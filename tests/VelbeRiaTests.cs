@@ -71,10 +71,8 @@ public class VelbeRiaTests
             string state = Regex.Match(run.Text("txtURL"), Relay).Groups[1].Value;
 
             // The message box tells which refusal it was; it is answered at once.
-            Form box = null;
-            VelbeRiaRun.Until(() => (box = run.MessageBox(message)) != null, 20);
+            run.Answer(message);
             Assert.Equal("1", run.On(() => (string)run.Control<Button>("btnClose").Tag));
-            run.On(() => { box.Close(); return 0; });
 
             VelbeRiaRun.Until(() => Regex.IsMatch(run.Text("txtURL"), Relay) && !run.Text("txtURL").Contains(state), 20);
         }
@@ -93,6 +91,34 @@ public class VelbeRiaTests
             run.On(() => { revoke.PerformClick(); return 0; });
 
             Assert.Equal("", VelbeRia.regSet.regToken());
+        }
+    }
+
+    [Fact]
+    public void EncryptionButtonsRoundTripAndTheCloseButtonEnds()
+    {
+        using (var run = new VelbeRiaRun("[System]\r\nTokenHost=http://127.0.0.1:1/sign/\r\n"))
+        {
+            run.Start();
+            TextBox text = run.On(() => run.Control<TextBox>("textBox1"));
+            run.On(() => text.Text = "pay-123");
+            Form box;
+
+            // Each button shows its result in a message box, then leaves it in textBox1.
+            run.Form.BeginInvoke((MethodInvoker)(() => run.Control<Button>("button3").PerformClick()));
+            VelbeRiaRun.Until(() => run.MessageBoxText(out box) != null, 20);
+            string encrypted = run.MessageBoxText(out box);
+            run.Answer(encrypted);
+            VelbeRiaRun.Until(() => run.On(() => text.Text) == encrypted, 10);
+            Assert.NotEqual("pay-123", encrypted);
+            run.Form.BeginInvoke((MethodInvoker)(() => run.Control<Button>("button4").PerformClick()));
+            run.Answer("pay-123");
+            VelbeRiaRun.Until(() => run.On(() => text.Text) == "pay-123", 10);
+
+            run.On(() => { run.Control<Button>("btnClose").PerformClick(); return 0; });
+            run.Ended(10);
+            Assert.Contains("[INF] 終了ボタン押下", run.Log);
+            Assert.Contains("[INF] ◇◆ ペアリング設定 終了 ◇◆", run.Log);
         }
     }
 }
