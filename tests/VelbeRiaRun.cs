@@ -39,7 +39,7 @@ static class WinFormsThread
 }
 
 /// <summary>
-/// Runs VelbeRia as its Program does, on a UI thread of its own, in a new working folder holding
+/// Runs VelbeRia as its Program does, on the tests' WinForms thread, in a new working folder holding
 /// BcTouch.exe, LOG and STPayment.ini, with the application-data folder in that folder too.
 /// </summary>
 sealed class VelbeRiaRun : IDisposable
