@@ -103,11 +103,11 @@ public class VelbeRiaTests
             TextBox text = run.On(() => run.Control<TextBox>("textBox1"));
             run.On(() => text.Text = "pay-123");
             Form box;
+            string encrypted = null;
 
             // Each button shows its result in a message box, then leaves it in textBox1.
             run.Form.BeginInvoke((MethodInvoker)(() => run.Control<Button>("button3").PerformClick()));
-            VelbeRiaRun.Until(() => run.MessageBoxText(out box) != null, 20);
-            string encrypted = run.MessageBoxText(out box);
+            VelbeRiaRun.Until(() => (encrypted = run.MessageBoxText(out box)) != null, 20);
             run.Answer(encrypted);
             VelbeRiaRun.Until(() => run.On(() => text.Text) == encrypted, 10);
             Assert.NotEqual("pay-123", encrypted);
