@@ -18,6 +18,8 @@ signin=$!
 trap 'kill $signin' EXIT
 cd "$work"
 export MONO_IOMAP=all http_proxy=http://127.0.0.1:9 no_proxy=127.0.0.1
+# フォームのレイアウトと同じ寸法の日本語フォント (fonts.conf を参照)
+export FONTCONFIG_FILE="$top/004_VelbeRia/fonts.conf"
 exe="$top/004_VelbeRia/bin/Debug/net48/VelbeRia.exe"
 # DISPLAY があればそこへ、なければ Xvfb の下で
 if [ -n "${DISPLAY:-}" ]; then mono "$exe"; else xvfb-run -a -s "-screen 0 1024x768x24" mono "$exe"; fi
