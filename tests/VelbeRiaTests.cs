@@ -117,8 +117,9 @@ public class VelbeRiaTests
 
             run.On(() => { run.Control<Button>("btnClose").PerformClick(); return 0; });
             run.Ended(10);
-            Assert.Contains("[INF] 終了ボタン押下", run.Log);
-            Assert.Contains("[INF] ◇◆ ペアリング設定 終了 ◇◆", run.Log);
+            string log = run.Log;
+            Assert.Contains("[INF] 終了ボタン押下", log);
+            Assert.Contains("[INF] ◇◆ ペアリング設定 終了 ◇◆", log);
         }
     }
 }
