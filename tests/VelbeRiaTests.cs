@@ -59,6 +59,30 @@ public class VelbeRiaTests
         }
     }
 
+    [Fact]
+    public void CallbackWithAnotherStateIsRefusedAndNoTokenIsObtained()
+    {
+        using (var run = new VelbeRiaRun("[System]\r\nTokenHost=http://127.0.0.1:1/sign/\r\n"))
+        {
+            run.Start();
+            VelbeRiaRun.Until(() => Regex.IsMatch(run.Text("txtURL"), Relay), 20);
+            var webView = run.Control<Microsoft.Web.WebView2.WinForms.WebView2>("webView21");
+            VelbeRiaRun.Until(() => run.On(() => webView.Source.ToString()) == run.Text("txtURL"), 10);
+
+            run.On(() =>
+            {
+                run.Control<TextBox>("txtURL").Text = "http://127.0.0.1:1/sign/callback?code=abc123&response_type=code&state=" + System.Guid.NewGuid() + "#_=_";
+                run.Control<Button>("btnURLUpdate").PerformClick();
+                return 0;
+            });
+            run.Answer("設定した店舗情報が一致しません\nもう一度やり直してください");
+            run.Ended(10);
+
+            Assert.False(File.Exists(run.TmpFile));
+            Assert.DoesNotContain("DLL-stObtainToken読み込み", run.Log);
+        }
+    }
+
     [Theory]
     [InlineData("deny", "アクセスを拒否しました。使用する場合は許可を選択してください")]
     [InlineData("error", "ログイン時にエラーが発生しました")]

@@ -217,12 +217,14 @@ namespace VelbeRia
                 this.txtCode.Text = strVal;
 
                 // The state is taken from after "state=" up to "#_=_". It must equal the GUID sent
-                // in the RelayServlet URL, or the flow is stopped and the form closed.
+                // in the RelayServlet URL, or the code is dropped, the flow is stopped and the form
+                // closed.
                 nPosition = strURL.IndexOf("state=") + 6;
                 nLength = strURL.IndexOf("#_=_") - strURL.IndexOf("state=") - 6;
                 strVal = strURL.Substring(nPosition, nLength);
                 if (frmVelbeRia.strGUID != strVal)
                 {
+                    this.txtCode.Text = "";
                     timer2.Enabled = false;
                     MessageBox.Show("設定した店舗情報が一致しません\nもう一度やり直してください", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     objLog.Write("stateが一致しない", frmVelbeRia.LV_ERROR);
