@@ -172,13 +172,12 @@ sealed class VelbeRiaRun : IDisposable
                 catch (Exception) { }
             }
         }
-        // A wait of the closed window that missed its navigation's 1 ms signal would time out
-        // 15 s on and show its message box over the next test's window: it is released now.
-        if (Form != null)
-        {
-            var condition = (CountdownEvent)typeof(VelbeRia.frmVelbeRia).GetField("condition", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
-            if (condition.CurrentCount > 0)
-                condition.Signal();
-        }
+        // A wait of the closed window whose navigation never completed would time out 15 s on
+        // and show its message box over the next test's window: it is released now.
+        if (Form != null && Navigation.CurrentCount > 0)
+            Navigation.Signal();
     }
+
+    /// <summary>The window's wait for the end of its navigation.</summary>
+    public CountdownEvent Navigation => (CountdownEvent)typeof(VelbeRia.frmVelbeRia).GetField("condition", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
 }

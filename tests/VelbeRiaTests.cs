@@ -19,6 +19,8 @@ public class VelbeRiaTests
             VelbeRiaRun.Until(() => Regex.IsMatch(run.Text("txtURL"), "^http://127.0.0.1:1/sign/" + Relay), 20);
             var webView = run.Control<Microsoft.Web.WebView2.WinForms.WebView2>("webView21");
             VelbeRiaRun.Until(() => run.On(() => webView.Source.ToString()) == run.Text("txtURL"), 10);
+            // A wait that starts only after the navigation has completed is released at once.
+            Assert.True(run.Navigation.Wait(0));
             run.Close();
             Assert.Contains("[INF] ◇◆ ペアリング設定 起動 ◇◆ 1.0.0.0", run.Log);
         }

@@ -23,8 +23,8 @@ namespace VelbeRia
 
         /// <summary>
         /// Starts with a count of 1, so one Signal from NavigationCompleted sets it and releases a
-        /// waiter. It is reset after each signal so that every Navigate waits for its own
-        /// completion.
+        /// waiter. It stays set until the next Navigate resets it, so that every Navigate waits
+        /// for its own completion and a waiter that starts late still sees it.
         /// </summary>
         private readonly System.Threading.CountdownEvent condition = new System.Threading.CountdownEvent(1);
 
@@ -108,12 +108,10 @@ namespace VelbeRia
             else
                 Console.WriteLine(e.WebErrorStatus);
 
-            // Signal releases the wait in btnURLUpdate_ClickAsync. The 1 ms sleep gives the
-            // waiting task a chance to wake before Reset re-arms the count to 1 for the next
-            // navigation.
-            condition.Signal();
-            System.Threading.Thread.Sleep(1);
-            condition.Reset();
+            // Signal releases the wait in btnURLUpdate_ClickAsync; btnURLUpdate_ClickAsync re-arms
+            // the count to 1 before the next navigation.
+            if (!condition.IsSet)
+                condition.Signal();
         }
 
         private void frmVelbeRia_Shown(object sender, EventArgs e)
@@ -424,6 +422,7 @@ namespace VelbeRia
             {
                 System.Threading.Thread.Sleep(500);
                 objLog.Write("WebView表示1", frmVelbeRia.LV_INFO);
+                condition.Reset();
                 webView21.CoreWebView2.Navigate(txtURL.Text);
                 objLog.Write("WebView表示2", frmVelbeRia.LV_INFO);
                 // 遷移が終わるまで戻らないようにする
