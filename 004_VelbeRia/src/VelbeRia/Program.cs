@@ -66,7 +66,10 @@ namespace VelbeRia
                 //アプリケーション起動
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
-                Application.Run(new frmVelbeRia());
+                // フォームが作成中に自分を閉じた (ログを開けない、WebView2ランタイムがない) 場合は表示しない
+                frmVelbeRia frm = new frmVelbeRia();
+                if (!frm.IsDisposed)
+                    Application.Run(frm);
             }
             finally
             {
