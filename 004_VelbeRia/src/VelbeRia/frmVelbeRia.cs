@@ -430,12 +430,15 @@ namespace VelbeRia
                     objLog.Write("WebView表示3", frmVelbeRia.LV_INFO);
                     // Waits off the UI thread for NavigationCompleted to signal the
                     // CountdownEvent; if no navigation completes within 15000 ms the form is
-                    // closed.
+                    // closed, on the UI thread.
                     if (!condition.Wait(15000))
                     {
                         objLog.Write("WebView表示TimeOut", frmVelbeRia.LV_ERROR);
-                        MessageBox.Show("表示タイムアウトのため終了します", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        this.Close();
+                        this.Invoke((MethodInvoker)(() =>
+                        {
+                            MessageBox.Show("表示タイムアウトのため終了します", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            this.Close();
+                        }));
                     }
                 });
                 objLog.Write("WebView表示4", frmVelbeRia.LV_INFO);
