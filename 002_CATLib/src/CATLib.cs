@@ -408,7 +408,7 @@ namespace CATLib
         public virtual extern int ClearOutput();
         [System.Runtime.InteropServices.DispId(66)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        public virtual extern int CompareFirmwareVersion([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), In] string FirmWareFileName, int result);
+        public virtual extern int CompareFirmwareVersion([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr), In] string FirmWareFileName, [In][Out] ref int result);
         /// <summary>
         /// pData and pString are both in and out, so the device can replace the caller's values
         /// when the call returns.
@@ -596,7 +596,7 @@ namespace CATLib
         ///<param name="result">The result.</param>
         [DispId(66)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        int CompareFirmwareVersion([MarshalAs(UnmanagedType.BStr), In] string FirmWareFileName, int result);
+        int CompareFirmwareVersion([MarshalAs(UnmanagedType.BStr), In] string FirmWareFileName, [In, Out] ref int result);
 
         ///<summary>Performs the DirectIO.</summary>
         ///<returns>
