@@ -103,10 +103,7 @@ sealed class VelbeRiaRun : IDisposable
         }
     }
 
-    /// <summary>
-    /// The text of the message box open now, or null. A box may also come from a wait of an
-    /// earlier window that missed its navigation's signal (15 s on, "表示タイムアウトのため終了します").
-    /// </summary>
+    /// <summary>The text of the message box open now, or null.</summary>
     public string MessageBoxText(out Form box)
     {
         Form found = null;
