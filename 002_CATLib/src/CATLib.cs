@@ -374,7 +374,7 @@ namespace CATLib
     /// dispatched by that id, so changing either side alone routes a call to the wrong method.
     /// </summary>
     [System.Runtime.InteropServices.ComImport]
-    [System.Runtime.InteropServices.TypeLibType((System.Int16)(34))]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate | System.Runtime.InteropServices.TypeLibTypeFlags.FControl)]
     [System.Runtime.InteropServices.Guid("23DF002F-B58B-4CF8-8CC2-1B1E479928DD")]
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfaces("CATLib._DCATEvents\0\0")]
@@ -544,7 +544,7 @@ namespace CATLib
     [ComImport]
     [Guid("2B8A285D-B8F4-43C7-9FEE-50C46CD61592")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    [TypeLibType((System.Int16)(4112))]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FHidden)]
     public interface _DCAT
     {
 

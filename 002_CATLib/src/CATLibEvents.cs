@@ -9,7 +9,7 @@ namespace CATLib
     /// event to it.
     /// </summary>
     [ComEventInterface(typeof(_DCATEvents), typeof(_DCATEvents_EventProvider))]
-    [TypeLibType((System.Int16)(16))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public interface _DCATEvents_Event
     {
