@@ -114,21 +114,16 @@ namespace CATLib
             // This identifier selects the source interface in the connectable object. It must
             // match the event interface the COM class fires through, or FindConnectionPoint fails
             // and no sink can be advised.
-            Guid CATClassInterfaceID = new Guid(new byte[]
-				{
-				147,116,181,70,
-				116,101,220,73,  
-				180,44,28,161, 
-				128,224,145,122});
+            Guid EventsInterfaceID = typeof(_DCATEvents).GUID;
 
             // The connection point is looked up on the first subscription only. Init runs again
             // after the last sink is removed, because that removal sets m_ConnectionPoint to null.
-            m_ConnectionPointContainer.FindConnectionPoint(ref CATClassInterfaceID, out tmpConnectionPoint);
+            m_ConnectionPointContainer.FindConnectionPoint(ref EventsInterfaceID, out tmpConnectionPoint);
+
+            m_ConnectionPoint = tmpConnectionPoint;
 
             // The list is created here and nowhere else. While it is null, every remove_ method
             // returns at once without doing anything.
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmpConnectionPoint;
-
             // Allocate an array list for the helper classes that implement
             // the sink interface and wrap the delegates.
             m_aEventSinkHelpers = new ArrayList();
