@@ -86,9 +86,6 @@ namespace TalleFen
         public const int OPOS_TIMEOUT = 112;
         public const int OPOS_E_BUSYE = 113;
         public const int OPOS_E_EXTENDED = 114;
-        /// <summary>
-        /// Same value as int.MinValue, kept as a literal.
-        /// </summary>
-        public const int INT_MIN = -2147483648;//int.MinValue
+        public const int INT_MIN = int.MinValue;
     }
 }

@@ -47,7 +47,7 @@ namespace TalleFen
         private string seisan;
         private bool seisanWork;
         private bool zandakaWork;
-        private string seisanModek;
+        private string seisanMode;
         private string zandakaMode;
         private bool kessaiWork;
         private bool saisou;
@@ -470,12 +470,9 @@ namespace TalleFen
             set { creAmount = value; }
         }
 
-        /// <summary>
-        /// This property is backed by seisanModek.
-        /// </summary>
         public string SeisanMode {
-            get { return seisanModek; }
-            set { seisanModek = value; }
+            get { return seisanMode; }
+            set { seisanMode = value; }
         }
         public string ZandakaMode {
             get { return zandakaMode; }
