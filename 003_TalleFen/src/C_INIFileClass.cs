@@ -37,13 +37,12 @@ public class C_INIFileClass
                 string strKeyName,
                 string strDef)
     {
-        uint l_ulGetLen;
         string sRet;
         StringBuilder lpDef = new System.Text.StringBuilder(1024);
 
         // A null default makes the API return an empty string for a missing key, so "missing" and
         // "present but empty" look the same here and both yield strDef.
-        l_ulGetLen = GetPrivateProfileString(strSectionName,
+        GetPrivateProfileString(strSectionName,
                                 strKeyName,
                                 null,
                                 lpDef,
@@ -70,12 +69,11 @@ public class C_INIFileClass
                 string strKeyName,
                 int intDef)
     {
-        uint l_ulGetLen;
         int i = 0;
         string sRet;
         StringBuilder lpDef = new System.Text.StringBuilder(1024);
 
-        l_ulGetLen = GetPrivateProfileString(strSectionName,
+        GetPrivateProfileString(strSectionName,
                                 strKeyName,
                                 null,
                                 lpDef,
@@ -102,13 +100,11 @@ public class C_INIFileClass
                 string strKeyName,
                 string strValue)
     {
-        uint l_ulGetLen;
         StringBuilder lpDef = new System.Text.StringBuilder(1024);
-        string s;
 
         // The value read here is never used to decide anything. Only the write below changes the
         // file.
-        l_ulGetLen = GetPrivateProfileString(strSectionName,
+        GetPrivateProfileString(strSectionName,
                                 strKeyName,
                                 null,
                                 lpDef,
@@ -121,7 +117,6 @@ public class C_INIFileClass
                                         strKeyName,
                                         strValue,
                                         strINIFileName);
-        s = lpDef.ToString();
 
     }
 

@@ -43,12 +43,11 @@ public class INIFileClass
     /// <param name="strDef">預設的傳回值</param>
     public string getKeystrValue(string strSectionName, string strKeyName, string strDef)
     {
-        UInt32 intChars;
         string strReturnedValue;
         // Values longer than 1023 characters come back cut short, because the call keeps room for
         // the terminating null within the capacity.
         StringBuilder objReturnedValue = new StringBuilder(1024);
-        intChars = GetPrivateProfileString(
+        GetPrivateProfileString(
             strSectionName, strKeyName, null
             , objReturnedValue, (UInt32)objReturnedValue.Capacity
             , strINIFileName);
@@ -73,11 +72,10 @@ public class INIFileClass
     /// <param name="intDef">預設的傳回值</param>
     public int getKeyintValue(string strSectionName, string strKeyName, int intDef)
     {
-        UInt32 intChars;
         int intReturnedValue = 0;
         string strReturnedValue;
         StringBuilder objReturnedValue = new StringBuilder(1024);
-        intChars = GetPrivateProfileString(
+        GetPrivateProfileString(
             strSectionName, strKeyName, null
             , objReturnedValue, (UInt32)objReturnedValue.Capacity
             , strINIFileName);
@@ -107,12 +105,9 @@ public class INIFileClass
     /// <param name="strValue">要儲存的值</param>
     public void setKeyValue(string strSectionName, string strKeyName, string strValue)
     {
-        UInt32 intChars;
-        string strReturnedValue;
         StringBuilder objReturnedValue = new StringBuilder(1024);
-        // The value read before the write is kept so the earlier content can be recorded against
-        // the change.
-        intChars = GetPrivateProfileString(
+        // The value read before the write is not used; only the write changes the file.
+        GetPrivateProfileString(
             strSectionName, strKeyName, null
             , objReturnedValue, (UInt32)objReturnedValue.Capacity
             , strINIFileName);
@@ -120,8 +115,5 @@ public class INIFileClass
         // If the section or key does not exist it is created; the result of the write is not
         // checked, so a failed write goes unnoticed.
         WritePrivateProfileString(strSectionName, strKeyName, strValue, strINIFileName);
-
-        //紀錄修改INI檔案內容
-        strReturnedValue = objReturnedValue.ToString();
     }
 }
