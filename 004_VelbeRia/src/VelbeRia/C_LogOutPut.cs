@@ -138,7 +138,7 @@ namespace VelbeRia
                 // line within 256 characters.
                 if ( logStr.Length >= (LOG_REC_LEN - 28)) 
                 {
-                    strLog = logStr.Substring(0, 228);
+                    strLog = logStr.Substring(0, (LOG_REC_LEN - 28));
                 }
                 else
                 {
