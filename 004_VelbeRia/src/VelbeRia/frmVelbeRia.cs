@@ -235,7 +235,7 @@ namespace VelbeRia
         {
 
             //dllの呼び出し
-            string strCmp2 = CallCmp("");
+            CallCmp("");
 
             objLog.Write("デバイスコード取得開始(DLL起動)", frmVelbeRia.LV_INFO);
             this.btnDLLStart.PerformClick();
@@ -521,14 +521,12 @@ namespace VelbeRia
 
         public static string CallEnc(string strEnc)
         {
-            string strRet = Program.encryption(strEnc);
-            return strRet;
+            return Program.encryption(strEnc);
         }
 
         public static string CallCmp(string strCmp)
         {
-            string strRet = Program.Composite(strCmp);
-            return strRet;
+            return Program.Composite(strCmp);
         }
 
 
