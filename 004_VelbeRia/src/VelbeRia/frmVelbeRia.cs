@@ -49,7 +49,7 @@ namespace VelbeRia
             }
             else
             {
-                Environment.CurrentDirectory = @"C:\\REAREGI";
+                Environment.CurrentDirectory = @"C:\REAREGI";
                 cDir = @"C:\REAREGI";
                 appID = "1";
             }
@@ -83,7 +83,7 @@ namespace VelbeRia
                 objLog.Write($"WebView2初期化失敗", frmVelbeRia.LV_WARNING);
 
                 //ランタイムがインストールされているかレジストリーをチェック
-                Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\Microsoft EdgeWebView", false);
+                Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\Microsoft EdgeWebView", false);
                 if (key == null)
                 {
                     objLog.Write($"ランタイムがインストールされていない", frmVelbeRia.LV_WARNING);
